@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Valve.VR;
 using Xunit;
 
 // Every test goes through SteamVR_Input's static state.
@@ -66,7 +65,7 @@ namespace Valve.VR.Tests
             SteamVR_Actions.PreInitialize();
             SteamVR_Actions.PreInitialize();
 
-            Assert.IsType<SteamVR_Input_ActionSet_default>(Assert.Single(SteamVR_Input.actionSetsByPath, pair => pair.Key == "/actions/default").Value);
+            Assert.IsType<SteamVR_Input_ActionSet_default>(SteamVR_Input.actionSetsByPath["/actions/default"]);
             Assert.Equal(14, SteamVR_Input.actionsByPath.Count);
             for (int index = 0; index < 14; index++)
             {
