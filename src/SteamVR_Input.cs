@@ -45,10 +45,11 @@ namespace Valve.VR
         {
             foreach (SteamVR_ActionSet actionSet in actionSets)
             {
+                string pathPrefix = actionSet.path + "/";
                 actionSet.actions.Clear();
                 foreach (SteamVR_Action action in actions)
                 {
-                    if (action.path.StartsWith(actionSet.path + "/"))
+                    if (action.path.StartsWith(pathPrefix))
                     {
                         actionSet.actions.Add(action);
                     }
