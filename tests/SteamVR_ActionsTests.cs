@@ -37,7 +37,7 @@ namespace Valve.VR.Tests
             Assert.IsType<SteamVR_Input_ActionSet_default>(actionSet);
             Assert.Equal("/actions/default", actionSet.path);
             Assert.Equal(kinds, SteamVR_Input.actions.Select(action => action.GetType()));
-            Assert.Equal(Enumerable.Range(0, 14).Select(PathOf), SteamVR_Input.actions.Select(action => action.path));
+            Assert.Equal(Enumerable.Range(0, names.Length).Select(PathOf), SteamVR_Input.actions.Select(action => action.path));
 
             Assert.Equal(13, SteamVR_Input.actionsIn.Length);
             Assert.All(SteamVR_Input.actionsIn, action => Assert.Contains("/in/", ((SteamVR_Action)action).path));
@@ -67,7 +67,7 @@ namespace Valve.VR.Tests
 
             Assert.IsType<SteamVR_Input_ActionSet_default>(SteamVR_Input.actionSetsByPath["/actions/default"]);
             Assert.Equal(14, SteamVR_Input.actionsByPath.Count);
-            for (int index = 0; index < 14; index++)
+            for (int index = 0; index < names.Length; index++)
             {
                 Assert.IsType(kinds[index], SteamVR_Input.actionsByPath[PathOf(index)]);
             }
@@ -80,7 +80,7 @@ namespace Valve.VR.Tests
         {
             SteamVR_Actions.PreInitialize();
 
-            Assert.Equal(Enumerable.Range(0, 14).Select(PathOf), SteamVR_Actions._default.actions.Select(action => action.path));
+            Assert.Equal(Enumerable.Range(0, names.Length).Select(PathOf), SteamVR_Actions._default.actions.Select(action => action.path));
 
             SteamVR_Action other = SteamVR_Action.Create<SteamVR_Action_Boolean>("/actions/defaults/in/Jump");
             SteamVR_Input.actions = SteamVR_Input.actions.Append(other).ToArray();
